@@ -286,6 +286,10 @@ namespace Wup
         {
 			Globals.My.frmModèles.Visible = false;
 			Globals.My.frmSystème.Visible = false;
+			// The panels get their MDI parent before they are shown: under Mono, a parent set only in
+			// the panel's Load leaves the controls that it shows later unpainted.
+			Globals.My.frmPatientsDétails.MdiParent = this;
+			Globals.My.frmPatientsListe.MdiParent = this;
 			Globals.My.frmPatientsDétails.Visible = true;
 			Globals.My.frmPatientsListe.Visible = true;
 
@@ -295,6 +299,8 @@ namespace Wup
         {
 			Globals.My.frmPatientsListe.Visible = false;
 			Globals.My.frmPatientsDétails.Visible = false;			
+			Globals.My.frmSystème.MdiParent = this;
+			Globals.My.frmModèles.MdiParent = this;
 			Globals.My.frmSystème.Visible = true;
 			Globals.My.frmModèles.Visible = true;
 		}

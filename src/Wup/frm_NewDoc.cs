@@ -1,7 +1,5 @@
 using Telmetec;
 using Telmetec.Dates;
-using Telmetec.IO;
-using Telmetec.Strings;
 using System;
 using System.IO;
 using System.Windows.Forms;

@@ -7,10 +7,10 @@ using Telmetec.xControls;
 using Telmetec.Errors;
 using System.Windows.Forms;
 
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Tables;
-using MigraDoc.DocumentObjectModel.Shapes;
-using MigraDoc.Rendering;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Tables;
+using MigraDocCore.DocumentObjectModel.Shapes;
+using MigraDocCore.Rendering;
 
 namespace Wup
 {
@@ -286,7 +286,7 @@ namespace Wup
                 StyleTable.Font.Size = 12;
 
                 // Create a new tabstop at 6 centimeters and right aligned.
-                StyleTable.ParagraphFormat.TabStops.AddTabStop("6cm", MigraDoc.DocumentObjectModel.TabAlignment.Right);
+                StyleTable.ParagraphFormat.TabStops.AddTabStop("6cm", MigraDocCore.DocumentObjectModel.TabAlignment.Right);
 
                 // Create a new style called Reference based on style Normal.
                 Style StyleReference = oMiDoc.Styles.AddStyle("Reference", "Normal");
@@ -295,7 +295,7 @@ namespace Wup
                 
                 // Create a section.
                 var oSection = oMiDoc.AddSection();
-                MigraDoc.DocumentObjectModel.Paragraph oParagraphe = oSection.AddParagraph();
+                MigraDocCore.DocumentObjectModel.Paragraph oParagraphe = oSection.AddParagraph();
 
                 if (cls_OLEDB.myPatients != null)
                 {
@@ -355,7 +355,7 @@ namespace Wup
                             // style, so the tab goes to the 5.7 cm stop alone.
                             oPara.Format.TabStops.Clear();
 
-                            oPara.Format.TabStops.AddTabStop(Unit.FromCentimeter(5.7), MigraDoc.DocumentObjectModel.TabAlignment.Right);
+                            oPara.Format.TabStops.AddTabStop(Unit.FromCentimeter(5.7), MigraDocCore.DocumentObjectModel.TabAlignment.Right);
                         }
 
                     }
@@ -364,7 +364,7 @@ namespace Wup
                 #region En-tête et Pied de page
                 // Create the header or footer.
                 var oHeader = oSection.Headers.Primary;
-                oParagraphe = new MigraDoc.DocumentObjectModel.Paragraph();
+                oParagraphe = new MigraDocCore.DocumentObjectModel.Paragraph();
                 oParagraphe.Format.Alignment = ParagraphAlignment.Left;
                 oParagraphe.AddFormattedText("WUP - Liste des patients", TextFormat.Bold);
                 oParagraphe.AddTab();
@@ -372,14 +372,14 @@ namespace Wup
                 oHeader.Add(oParagraphe);
 
                 var oFooter = oSection.Footers.Primary;
-                oParagraphe = new MigraDoc.DocumentObjectModel.Paragraph();
+                oParagraphe = new MigraDocCore.DocumentObjectModel.Paragraph();
                 oParagraphe.Format.Alignment = ParagraphAlignment.Right;
                 oParagraphe.AddPageField();
                 oFooter.Add(oParagraphe);
                 #endregion
 
                 // Create an instance of MigraDoc's RenderDocument class (MigraDoc-to-PdfSharp Converter)
-                MigraDoc.Rendering.PdfDocumentRenderer oRender = new MigraDoc.Rendering.PdfDocumentRenderer();
+                MigraDocCore.Rendering.PdfDocumentRenderer oRender = new MigraDocCore.Rendering.PdfDocumentRenderer();
                 oRender.Document = oMiDoc; // Affectation
                 oRender.RenderDocument(); // Rendu du MiDoc
 

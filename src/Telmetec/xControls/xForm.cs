@@ -302,6 +302,29 @@ namespace Telmetec.xControls
 			return base.ProcessCmdKey(ref msg, keyData);
 		}
 
+		/// <summary>
+		/// Selecting an MDI child that already holds the focus leaves the focus on its control, as
+		/// Windows does; Mono would move it to the form itself and the control would get no keys.
+		/// </summary>
+		protected override void Select(bool directed, bool forward)
+		{
+			if (IsMdiChild && !directed && ContainsFocus)
+			{
+				return;
+			}
+			base.Select(directed, forward);
+		}
+
+		/// <summary>
+		/// Windows paints a form when it is first shown, even where its children cover it all; X
+		/// does not, so the form is invalidated to get that first Paint.
+		/// </summary>
+		protected override void OnShown(EventArgs e)
+		{
+			base.OnShown(e);
+			this.Invalidate();
+		}
+
 		#region Public properties
 
 		[System.ComponentModel.Category("Custom")]
