@@ -76,6 +76,13 @@ namespace System.Data.OleDb
             _CommandText = cmdText;
         }
 
+        internal OleDbCommand(SqliteCommand inner)
+        {
+            Parameters = new OleDbParameterCollection(inner.Parameters);
+        }
+
+        public OleDbParameterCollection Parameters { get; private set; }
+
         public int ExecuteNonQuery()
         {
             Match oAlter = rAlterPassword.Match(_CommandText);
@@ -94,6 +101,22 @@ namespace System.Data.OleDb
         }
     }
 
+    // OLE DB fills the "?" placeholders in the order the parameters are added, whatever their names.
+    public class OleDbParameterCollection
+    {
+        SqliteParameterCollection _Inner;
+
+        internal OleDbParameterCollection(SqliteParameterCollection inner)
+        {
+            _Inner = inner;
+        }
+
+        public SqliteParameter AddWithValue(string parameterName, object value)
+        {
+            return _Inner.AddWithValue(null, value);
+        }
+    }
+
     public class OleDbDataAdapter
     {
         internal SqliteDataAdapter _Inner;
@@ -103,7 +126,7 @@ namespace System.Data.OleDb
             _Inner = new SqliteDataAdapter(selectCommandText, selectConnection._Inner);
         }
 
-        public SqliteCommand SelectCommand { get { return _Inner.SelectCommand; } }
+        public OleDbCommand SelectCommand { get { return new OleDbCommand(_Inner.SelectCommand); } }
 
         public int Fill(DataSet dataSet, string srcTable)
         {

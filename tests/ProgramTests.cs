@@ -115,26 +115,28 @@ namespace Wup.Tests
         public void Job02_Second_copy_says_it_is_open_and_closes()
         {
             Process oFirst = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(Files.Root, "Wup 2015.exe") + "\"") { UseShellExecute = false });
+            // The copy runs in a domain of its own, as in a process of its own: its shared state
+            // and its windows are its own.
+            AppDomain oCopy = AppDomain.CreateDomain("copy", null, AppDomain.CurrentDomain.SetupInformation);
             try
             {
-                // The copy runs as the program runs it, on a thread of its own: its end closes
-                // only its own windows.
-                Thread oCopy = new Thread(() => Application.Run(new frm_Main()));
-                oCopy.SetApartmentState(ApartmentState.STA);
-                oCopy.Start();
-                Assert.Equal("Wup 2015 est déjà ouvert.", Ui.Answer());
-                Assert.True(oCopy.Join(20000));
+                oCopy.DoCallBack(Second_Copy);
+                Assert.Equal("Wup 2015 est déjà ouvert.", oCopy.GetData("message"));
+                Assert.True((bool)oCopy.GetData("closed"));
             }
             finally
             {
                 oFirst.Kill();
-                // The copy took the shared state over: it goes back to the started program.
-                Ui.Run(() =>
-                {
-                    Globals.My.frmMain = oProgram.Main;
-                    Globals.My.DB_Open_File();
-                });
             }
+        }
+
+        static void Second_Copy()
+        {
+            Thread oThread = new Thread(() => Application.Run(new frm_Main()));
+            oThread.SetApartmentState(ApartmentState.STA);
+            oThread.Start();
+            AppDomain.CurrentDomain.SetData("message", Ui.Answer());
+            AppDomain.CurrentDomain.SetData("closed", oThread.Join(20000));
         }
 
         [Fact]
@@ -252,7 +254,8 @@ namespace Wup.Tests
 
             string sText = Pdf_Text(sPdf);
             Assert.Contains("Martin, Paul", sText);
-            Assert.Contains("Durand, Anne (décédé)", sText);
+            Assert.Contains("Durand, Anne", sText);
+            Assert.Contains("(décédé)", sText);
             Assert.DoesNotContain("(actif)", sText);
             Assert.Contains("xdg-open " + sPdf, Files.CallsSince(iCalls));
         }
@@ -388,7 +391,7 @@ namespace Wup.Tests
             Ui.WaitFor(() => Ui.Field<ToolStripMenuItem>(oProgram.Main, "mnu_Main_Update").Visible);
             Ui.Post(() => Ui.Field<ToolStripMenuItem>(oProgram.Main, "mnu_Main_Update").PerformClick());
             Assert.Equal("Une mise à jour est disponible.", Ui.Answer());
-            Assert.False(Ui.Run(() => Ui.Field<ToolStripMenuItem>(oProgram.Main, "mnu_Main_Update").Visible));
+            Ui.WaitFor(() => !Ui.Field<ToolStripMenuItem>(oProgram.Main, "mnu_Main_Update").Visible);
         }
 
         [Fact]

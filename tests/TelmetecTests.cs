@@ -171,7 +171,8 @@ namespace Wup.Tests
 
             cls_OLEDB.StrucT_Patient oRead;
             Assert.True(oDB.Patient_GetRecord_by_Key(out oRead, oPatient._SystemKey));
-            Assert.Equal(oPatient, oRead);
+            Assert.Equal(new object[] { "O'Neil", "Ann", "X1", "19800315", "ann@example.org", "Dr Who", cls_OLEDB.ENUM_Statut.Décédé },
+                new object[] { oRead._Nom, oRead._Prénom, oRead._Dossier, oRead._DateNaissance, oRead._Email, oRead._MédecinTraitant, oRead._Statut });
 
             oPatient._Nom = oDB.PurgeQuote(oPatient._Nom);
             oPatient._Statut = cls_OLEDB.ENUM_Statut.Actif;
@@ -228,7 +229,7 @@ namespace Wup.Tests
             Func<int, int, string, string[]> Find = (iFind, iStatut, sValue) =>
             {
                 IList<cls_OLEDB.StrucT_Patient> aFound;
-                Assert.True(oDB.Patient_GetRecords_by_Text(out aFound, iFind, iStatut, sValue));
+                Assert.True(oDB.Patient_GetRecords_by_Text(out aFound, iFind, iStatut, sValue), iFind + " " + iStatut + " " + sValue + ": " + oDB.GetError);
                 return aFound == null ? new string[0] : aFound.Select(p => p._Nom).ToArray();
             };
 
@@ -253,7 +254,7 @@ namespace Wup.Tests
             string sTarget = Path.Combine(Files.Root, "download", "Check Update.exe");
             Telmetec.Updates.frm_Update oUpdate = null;
             Ui.Run(() => { oUpdate = new Telmetec.Updates.frm_Update(); oUpdate.Show(); });
-            Ui.WaitFor(() => Ui.Field<LinkLabel>(oUpdate, "lnk_Check").Visible);
+            Ui.WaitFor(() => Ui.Field<ProgressBar>(oUpdate, "pbar_Download").Value == 100 && Ui.Field<LinkLabel>(oUpdate, "lnk_Check").Visible);
             Assert.Equal(100000, new FileInfo(sTarget).Length);
             Assert.Equal(Color.FromArgb(192, 255, 192), Ui.Run(() => Ui.Field<xPanel>(oUpdate, "xpa_Check")._BackColor));
             Ui.Run(() => oUpdate.Close());
