@@ -82,6 +82,16 @@ namespace Wup.Tests
             return Ui.Run(() => Ui.Field<ListBox>(Détails, "lst_DossierMédical").Items.Cast<string>().ToList());
         }
 
+        /// <summary>Selects Martin, Paul, who has the document Bilan.doc, and returns its path.</summary>
+        static string Select_Martin_With_Bilan()
+        {
+            string sBilan = Path.Combine(Docs("M001"), "Bilan.doc");
+            Directory.CreateDirectory(Docs("M001"));
+            File.WriteAllText(sBilan, "");
+            Select("Martin, Paul");
+            return sBilan;
+        }
+
         static string Docs(string dossier)
         {
             return Path.Combine(Files.Root, "data/docs", dossier);
@@ -172,9 +182,7 @@ namespace Wup.Tests
         [Fact]
         public void Job04_Selecting_a_patient_fills_the_details()
         {
-            Directory.CreateDirectory(Docs("M001"));
-            File.WriteAllText(Path.Combine(Docs("M001"), "Bilan.doc"), "");
-            Select("Martin, Paul");
+            Select_Martin_With_Bilan();
 
             DateTime dtBirth = new DateTime(1980, 3, 15);
             int iAge = DateTime.Today.Year - 1980 - (DateTime.Today < dtBirth.AddYears(DateTime.Today.Year - 1980) ? 1 : 0);
@@ -342,23 +350,19 @@ namespace Wup.Tests
         [Fact]
         public void Job10_Editer_opens_the_selected_document()
         {
-            Directory.CreateDirectory(Docs("M001"));
-            File.WriteAllText(Path.Combine(Docs("M001"), "Bilan.doc"), "");
-            Select("Martin, Paul");
+            string sBilan = Select_Martin_With_Bilan();
             int iCalls = Files.CallCount();
             Ui.Click(Détails, "mnu_DossierMédical_Editer");
-            Ui.WaitFor(() => Files.CallsSince(iCalls).Contains("xdg-open " + Path.Combine(Docs("M001"), "Bilan.doc")));
+            Ui.WaitFor(() => Files.CallsSince(iCalls).Contains("xdg-open " + sBilan));
         }
 
         [Fact]
         public void Job11_Explorer_shows_the_selected_document_or_the_folder()
         {
-            Directory.CreateDirectory(Docs("M001"));
-            File.WriteAllText(Path.Combine(Docs("M001"), "Bilan.doc"), "");
-            Select("Martin, Paul");
+            string sBilan = Select_Martin_With_Bilan();
             int iCalls = Files.CallCount();
             Ui.Click(Détails, "mnu_DossierMédical_Explorer");
-            Ui.WaitFor(() => Files.CallsSince(iCalls).Contains("explorer.exe /select, " + Path.Combine(Docs("M001"), "Bilan.doc")));
+            Ui.WaitFor(() => Files.CallsSince(iCalls).Contains("explorer.exe /select, " + sBilan));
 
             iCalls = Files.CallCount();
             Ui.Run(() => Ui.Field<ListBox>(Détails, "lst_DossierMédical").SelectedIndex = -1);

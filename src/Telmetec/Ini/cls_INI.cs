@@ -35,7 +35,7 @@ namespace Telmetec.Ini
         {
             string sValue = this_Default;
             List<string> aLines = Read_Lines();
-            int iLine = Find_Key(aLines, this_Section, this_Key);
+            int iLine = Find_Key(aLines, Find_Section(aLines, this_Section), this_Key);
             if (iLine > -1)
             {
                 sValue = aLines[iLine].Substring(aLines[iLine].IndexOf('=') + 1).Trim();
@@ -54,7 +54,8 @@ namespace Telmetec.Ini
         {
             List<string> aLines = Read_Lines();
             string sLine = this_Key + "=" + this_Value;
-            int iLine = Find_Key(aLines, this_Section, this_Key);
+            int iSection = Find_Section(aLines, this_Section);
+            int iLine = Find_Key(aLines, iSection, this_Key);
 
             if (iLine > -1)
             {
@@ -62,7 +63,6 @@ namespace Telmetec.Ini
             }
             else
             {
-                int iSection = Find_Section(aLines, this_Section);
                 if (iSection == -1)
                 {
                     aLines.Add("[" + this_Section + "]");
@@ -109,14 +109,16 @@ namespace Telmetec.Ini
             return -1;
         }
 
-        private static int Find_Key(List<string> this_Lines, string this_Section, string this_Key)
+        /// <summary>
+        /// The line of the key in the section that starts at that line, -1 when there is none.
+        /// </summary>
+        private static int Find_Key(List<string> this_Lines, int this_Section, string this_Key)
         {
-            int iSection = Find_Section(this_Lines, this_Section);
-            if (iSection == -1)
+            if (this_Section == -1)
             {
                 return -1;
             }
-            for (int i = iSection + 1; i < this_Lines.Count && !Is_Section(this_Lines[i]); i++)
+            for (int i = this_Section + 1; i < this_Lines.Count && !Is_Section(this_Lines[i]); i++)
             {
                 int iEqual = this_Lines[i].IndexOf('=');
                 if (iEqual > 0 && string.Compare(this_Lines[i].Substring(0, iEqual).Trim(), this_Key, true) == 0)
