@@ -124,6 +124,13 @@ namespace Wup.Tests
         [Fact]
         public void Job02_Second_copy_says_it_is_open_and_closes()
         {
+            // A program that only starts the exe, as timeout or xvfb-run do, is no copy.
+            using (Process oWrapper = Process.Start(new ProcessStartInfo("sh", "-c \"sleep 30\" \"Wup 2015.exe\"") { UseShellExecute = false }))
+            {
+                Assert.False(Ui.Run(() => Globals.My.App.IsAlreadyStarted()));
+                oWrapper.Kill();
+            }
+
             Process oFirst = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(Files.Root, "Wup 2015.exe") + "\"") { UseShellExecute = false });
             // The copy runs in a domain of its own, as in a process of its own: its shared state
             // and its windows are its own.

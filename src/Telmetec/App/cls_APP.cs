@@ -114,14 +114,17 @@ namespace Telmetec.App
         }
 
         /// <summary>
-        /// Under Mono another program shows as "mono-sgen": its exe is read on its command line.
+        /// Under Mono another program shows as "mono-sgen": the exe it runs is the runtime's first
+        /// argument that is no option. A program that only starts it (timeout, xvfb-run) is not it.
         /// </summary>
         private bool Runs_Exe(int this_Id)
         {
             try
             {
                 string[] aArgs = File.ReadAllText("/proc/" + this_Id + "/cmdline").Split('\0');
-                return Array.Exists(aArgs, s => string.Compare(System.IO.Path.GetFileName(s), _my_FileInfoExe.Name, true) == 0);
+                int iExe = Array.FindIndex(aArgs, 1, s => !s.StartsWith("-"));
+                return System.IO.Path.GetFileName(aArgs[0]).StartsWith("mono") && iExe > 0
+                    && string.Compare(System.IO.Path.GetFileName(aArgs[iExe]), _my_FileInfoExe.Name, true) == 0;
             }
             catch (Exception)
             {
