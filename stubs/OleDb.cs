@@ -3,7 +3,7 @@
 // work on to SQLite through Mono.Data.Sqlite: the .accdb file it opens is a SQLite file. It takes the
 // connection strings as cls_OLEDB writes them (Data Source, Jet OLEDB:Database Password) and keeps
 // the database password in the table MSysPassword: "ALTER DATABASE PASSWORD [new] [old]" sets it,
-// and an open with another password fails.
+// and an open with another password fails, also when a data adapter opens the connection again.
 // Compiled into the program, these types win over Mono's classes of the same names.
 using System.Data.Common;
 using System.Text.RegularExpressions;
@@ -23,14 +23,14 @@ namespace System.Data.OleDb
             oBuilder.ConnectionString = connectionString;
             _File = oBuilder.ContainsKey("Data Source") ? (string)oBuilder["Data Source"] : "";
             _Password = oBuilder.ContainsKey("Jet OLEDB:Database Password") ? (string)oBuilder["Jet OLEDB:Database Password"] : "";
+            SqliteConnectionStringBuilder oSqliteBuilder = new SqliteConnectionStringBuilder();
+            oSqliteBuilder.DataSource = _File;
+            oSqliteBuilder.FailIfMissing = true;
+            _Inner = new SqliteConnection(oSqliteBuilder.ConnectionString);
         }
 
         public void Open()
         {
-            SqliteConnectionStringBuilder oBuilder = new SqliteConnectionStringBuilder();
-            oBuilder.DataSource = _File;
-            oBuilder.FailIfMissing = true;
-            _Inner = new SqliteConnection(oBuilder.ConnectionString);
             _Inner.Open();
             if (StoredPassword() != _Password)
             {
@@ -120,21 +120,34 @@ namespace System.Data.OleDb
     public class OleDbDataAdapter
     {
         internal SqliteDataAdapter _Inner;
+        OleDbConnection _Connection;
 
         public OleDbDataAdapter(string selectCommandText, OleDbConnection selectConnection)
         {
             _Inner = new SqliteDataAdapter(selectCommandText, selectConnection._Inner);
+            _Connection = selectConnection;
+        }
+
+        // Like OLE DB, a closed connection is opened again with its password.
+        void OpenConnection()
+        {
+            if (_Connection._Inner.State != ConnectionState.Open)
+            {
+                _Connection.Open();
+            }
         }
 
         public OleDbCommand SelectCommand { get { return new OleDbCommand(_Inner.SelectCommand); } }
 
         public int Fill(DataSet dataSet, string srcTable)
         {
+            OpenConnection();
             return _Inner.Fill(dataSet, srcTable);
         }
 
         public int Update(DataSet dataSet, string srcTable)
         {
+            OpenConnection();
             return _Inner.Update(dataSet, srcTable);
         }
     }

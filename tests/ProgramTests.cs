@@ -441,6 +441,8 @@ namespace Wup.Tests
             Answer_Password("", false);
             Ui.WaitFor(() => bOpen.HasValue);
             Assert.False(bOpen.Value);
+            IList<cls_OLEDB.StrucT_Patient> lPatients;
+            Assert.False(Ui.Run(() => oDB.Patient_GetRecords_by_Text(out lPatients, 0, -1, "")));
         }
 
         static Type tInputBox = typeof(Telmetec.InputBox.cls_InputBox);
