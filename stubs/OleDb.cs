@@ -14,17 +14,15 @@ namespace System.Data.OleDb
     public class OleDbConnection
     {
         internal SqliteConnection _Inner;
-        string _File;
         string _Password;
 
         public OleDbConnection(string connectionString)
         {
             DbConnectionStringBuilder oBuilder = new DbConnectionStringBuilder();
             oBuilder.ConnectionString = connectionString;
-            _File = oBuilder.ContainsKey("Data Source") ? (string)oBuilder["Data Source"] : "";
             _Password = oBuilder.ContainsKey("Jet OLEDB:Database Password") ? (string)oBuilder["Jet OLEDB:Database Password"] : "";
             SqliteConnectionStringBuilder oSqliteBuilder = new SqliteConnectionStringBuilder();
-            oSqliteBuilder.DataSource = _File;
+            oSqliteBuilder.DataSource = oBuilder.ContainsKey("Data Source") ? (string)oBuilder["Data Source"] : "";
             oSqliteBuilder.FailIfMissing = true;
             _Inner = new SqliteConnection(oSqliteBuilder.ConnectionString);
         }
@@ -41,10 +39,7 @@ namespace System.Data.OleDb
 
         public void Close()
         {
-            if (_Inner != null)
-            {
-                _Inner.Close();
-            }
+            _Inner.Close();
         }
 
         internal string StoredPassword()
