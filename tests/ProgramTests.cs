@@ -140,6 +140,8 @@ namespace Wup.Tests
                 oCopy.DoCallBack(Second_Copy);
                 Assert.Equal("Wup 2015 est déjà ouvert.", oCopy.GetData("message"));
                 Assert.True((bool)oCopy.GetData("closed"));
+                // The copy stops at the message: no settings, database or update check of its own.
+                Assert.False((bool)oCopy.GetData("set up"));
             }
             finally
             {
@@ -154,6 +156,7 @@ namespace Wup.Tests
             oThread.Start();
             AppDomain.CurrentDomain.SetData("message", Ui.Answer());
             AppDomain.CurrentDomain.SetData("closed", oThread.Join(20000));
+            AppDomain.CurrentDomain.SetData("set up", Globals.My.Ini != null);
         }
 
         [Fact]
@@ -273,6 +276,21 @@ namespace Wup.Tests
             Assert.Contains("(décédé)", sText);
             Assert.DoesNotContain("(actif)", sText);
             Assert.Contains("xdg-open " + sPdf, Files.CallsSince(iCalls));
+
+            // A PDF that cannot be saved is said, and nothing is opened.
+            File.Delete(sPdf);
+            Directory.CreateDirectory(sPdf);
+            try
+            {
+                iCalls = Files.CallCount();
+                Ui.Post(() => Ui.Field<ToolStripMenuItem>(Liste, "mnu_PatientsListe_Print_ListePatients").PerformClick());
+                Assert.NotEqual("", Ui.Answer());
+                Assert.Empty(Files.CallsSince(iCalls));
+            }
+            finally
+            {
+                Directory.Delete(sPdf);
+            }
         }
 
         /// <summary>The words that the pages of the PDF show, one space between them.</summary>

@@ -58,8 +58,7 @@ namespace Wup
 				return;
 			}
 			
-			// There is no return after Close here, so setup still continues for this second
-			// instance.
+			// A second instance stops here, like a cancelled wait screen.
 			if (Globals.My.App.IsAlreadyStarted())
 			{
 				MessageBox.Show("Wup 2015 est déjà ouvert.", Globals.My.App.Name, MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -67,6 +66,7 @@ namespace Wup
 				
 				bAllowCloseForm = true;
 				Close();
+				return;
 			}
 
 			// Settings file in the application root, created from the "" path entry.

@@ -392,6 +392,7 @@ namespace Wup
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, Globals.My.App.Name, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
             Globals.My.App.MouseNormal();
         }
