@@ -4,7 +4,10 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
+using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using Telmetec.Dates;
 using Telmetec.Errors;
@@ -260,8 +263,18 @@ namespace Wup.Tests
             Ui.Run(() => oUpdate.Close());
 
             IWebProxy oProxy = WebRequest.DefaultWebProxy;
+            TcpListener oServer = new TcpListener(IPAddress.Loopback, 0);
             try
             {
+                // A download that fails is said, and no link is shown.
+                oServer.Start();
+                new Thread(() => Answer_Head_Only(oServer)) { IsBackground = true }.Start();
+                WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", ((IPEndPoint)oServer.LocalEndpoint).Port);
+                Ui.Run(() => { oUpdate = new Telmetec.Updates.frm_Update(); oUpdate.Show(); });
+                Assert.NotEqual("", Ui.Answer());
+                Assert.False(Ui.Run(() => Ui.Field<LinkLabel>(oUpdate, "lnk_Check").Visible));
+                Ui.Run(() => oUpdate.Close());
+
                 WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", Files.FreePort());
                 Ui.Run(() => { oUpdate = new Telmetec.Updates.frm_Update(); oUpdate.Show(); });
                 Ui.WaitFor(() => Ui.Field<xPanel>(oUpdate, "xpa_Check")._BackColor == Color.FromArgb(255, 192, 192));
@@ -278,6 +291,28 @@ namespace Wup.Tests
             finally
             {
                 WebRequest.DefaultWebProxy = oProxy;
+                oServer.Stop();
+            }
+        }
+
+        /// <summary>An update server that answers HEAD and fails every download, until stopped.</summary>
+        static void Answer_Head_Only(TcpListener server)
+        {
+            try
+            {
+                while (true)
+                    using (TcpClient oClient = server.AcceptTcpClient())
+                    using (NetworkStream oStream = oClient.GetStream())
+                    {
+                        StreamReader oReader = new StreamReader(oStream);
+                        string sRequest = oReader.ReadLine();
+                        while (!string.IsNullOrEmpty(oReader.ReadLine())) { }
+                        byte[] aAnswer = Encoding.ASCII.GetBytes(sRequest.StartsWith("HEAD") ? "HTTP/1.1 200 OK\r\nContent-Length: 100000\r\nConnection: close\r\n\r\n" : "HTTP/1.1 404 Not Found\r\nContent-Length: 0\r\nConnection: close\r\n\r\n");
+                        oStream.Write(aAnswer, 0, aAnswer.Length);
+                    }
+            }
+            catch (SocketException)
+            {
             }
         }
 
@@ -340,6 +375,14 @@ namespace Wup.Tests
                 Ui.Call(oButton, "OnKeyDown", new KeyEventArgs(Keys.Up));
                 Assert.Equal(1, iClicks);
                 Assert.False((bool)oButton.GetType().GetProperty("ShowFocusCues", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(oButton));
+
+                // xForm: a window deactivated while minimized is not active.
+                xForm oWindow = new xForm();
+                bool bActive = true;
+                oWindow._WindowActiveChanged += (s, e) => bActive = e.IsActive;
+                Ui.Call(oWindow, "WndProc", Message.Create(oWindow.Handle, 0x0006, (IntPtr)0x10000, IntPtr.Zero));
+                Assert.False(bActive);
+                oWindow.Dispose();
             });
         }
     }

@@ -74,6 +74,8 @@ namespace Telmetec.OLEDB
 			// Essayer sans le Password si OK return true
 			// Si pas OK tentative via InputBox pour Password
 			// Si canceled return false
+			if (this._bIsOpenDB)
+				this._oConn.Close();
 			this.CleanDB();
 			while (true)
 			{
@@ -178,6 +180,7 @@ namespace Telmetec.OLEDB
 			}
 			catch (Exception ex)
 			{
+				this._sError = ex.Message;
 				return false;
 			}
 			finally
@@ -420,6 +423,7 @@ namespace Telmetec.OLEDB
 			}
 			catch (Exception ex)
 			{
+				this._sError = ex.Message;
 				return false;
 			}
 		}
@@ -453,6 +457,7 @@ namespace Telmetec.OLEDB
 			}
 			catch (Exception ex)
 			{
+				this._sError = ex.Message;
 				return false;
 			}
 		}

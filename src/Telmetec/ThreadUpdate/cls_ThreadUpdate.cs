@@ -87,15 +87,15 @@ namespace Telmetec.ThreadUpdate {
                 var resp = (HttpWebResponse)req.GetResponse();
                 PropertyUpdateEventArgs ex = new PropertyUpdateEventArgs();
                 ex.dtNew = resp.LastModified;
+                resp.Close();
                 ex.dtExeCreated = Globals.My.App.FileInfoExe.CreationTime;
                 ex.dtExeLastAccess = Globals.My.App.FileInfoExe.LastAccessTime;
                 ex.dtExeLastWrite = Globals.My.App.FileInfoExe.LastWriteTime;
                 // A newer version is signalled only when the server date is strictly later than
                 // the local last-write time; an equal date raises nothing.
                 if (DateTime.Compare(ex.dtNew, ex.dtExeLastWrite) > 0 ) {
-                    // The event is raised directly here rather than through OnIsNewUpdate, so it
-                    // relies on at least one subscriber being attached before Run.
-                    IsNewUpdate(this, ex);
+                    // Raised through OnIsNewUpdate, which skips it when nobody subscribed.
+                    OnIsNewUpdate(this, ex);
                 }
             }
             catch (System.Exception)

@@ -111,6 +111,7 @@ namespace Telmetec.Updates
 					oWeb.Method = "HEAD";
 					oResponse = (HttpWebResponse)oWeb.GetResponse();
 					s = oResponse.LastModified.ToString();
+					oResponse.Close();
 
 					this.xpa_Check._BackColor = this.cPastelVert;
 					this.xpa_Check._BorderColor = Color.Green;
@@ -168,10 +169,16 @@ namespace Telmetec.Updates
 		// /==============================================================\
 		// | Download_Completed - 2010.01.13.1600                         |
 		// |==============================================================|
-		// | Fin du téléchargement : le lien d'installation est affiché.  |
+		// | Fin du téléchargement : le lien d'installation est affiché,  |
+		// | sauf si le téléchargement a échoué.                          |
 		// \==============================================================/
 		private void Download_Completed(System.Object sender, System.ComponentModel.AsyncCompletedEventArgs e)
 		{
+			if (e.Error != null)
+			{
+				MessageBox.Show(e.Error.Message, Globals.My.App.Name, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				return;
+			}
 			this.pbar_Download.Value = 100;
 			this.lnk_Check.Visible = true;
 		}

@@ -72,6 +72,8 @@ namespace Telmetec.WaitBox
             frm_Wait.ShowDialog(frm_Parent);
 
             // On detruit tout
+            frm_Wait.Dispose();
+            tmr_Wait.Dispose();
             frm_Parent = null;
             frm_Wait = null;
             tmr_Wait = null;

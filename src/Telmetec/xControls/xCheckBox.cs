@@ -208,6 +208,9 @@ namespace Telmetec.xControls
             if (_sFont == null)
                 _sFont = this.Font;
 
+            // Every branch below makes its own brush, so the first one is released here.
+            ptrBrush.Dispose();
+
             // A disabled control always draws its text in light gray and ignores the per-state
             // colors.
             if (this.Enabled == false)
@@ -245,9 +248,8 @@ namespace Telmetec.xControls
                         _iLeft, 
                         _iTop,
                         sf);
-            // Only the last brush is disposed. Each state branch above replaces the first brush
-            // without disposing it.
             ptrBrush.Dispose();
+            sf.Dispose();
         }
 
         private void Paint_Image(PaintEventArgs e, Rectangle r)
@@ -458,16 +460,17 @@ namespace Telmetec.xControls
         }
 
         /// <summary>
-        /// Sets the height. In Ratio mode, it also sets the width to height times the OFF image
-        /// aspect ratio, rounded up. For example, a 4:3 image at height 30 gives width 40.
+        /// Sets the height. In Ratio mode with an OFF image, it also sets the width to height times
+        /// the OFF image aspect ratio, rounded up. For example, a 4:3 image at height 30 gives
+        /// width 40.
         /// </summary>
         public void _SizeHeight(int h)
         {
             this.Height = h;
 
-            if (_my_ImageSizeMode == ENUM_SizeMode.Ratio)
+            // With no OFF image, _ImageRatio is -1 and the width is left as it is.
+            if (_my_ImageSizeMode == ENUM_SizeMode.Ratio && _my_ImageOFF != null)
             {
-                // With no OFF image, _ImageRatio is -1, so this product is negative.
                 double fWidth = (double)(_ImageRatio * (double)this.Height);
                 this.Width = (int)Math.Ceiling(fWidth);
             }

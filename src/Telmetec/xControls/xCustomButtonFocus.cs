@@ -41,9 +41,8 @@ namespace Telmetec.xControls
         {
             if (kevent.KeyCode.Equals(Keys.Down))
             {
-                // Client-area MouseEventArgs are given screen coordinates from
-                // Control.MousePosition.
-                OnMouseDown(new MouseEventArgs(MouseButtons.Left, 1, Control.MousePosition.X, Control.MousePosition.Y, 0));
+                // The mouse position is given in client coordinates, as for a real mouse down.
+                OnMouseDown(new MouseEventArgs(MouseButtons.Left, 1, PointToClient(Control.MousePosition).X, PointToClient(Control.MousePosition).Y, 0));
                 // Raises Click on every Down key press, including auto-repeats while the key is
                 // held.
                 OnClick(new EventArgs());

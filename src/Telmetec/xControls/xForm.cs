@@ -206,8 +206,9 @@ namespace Telmetec.xControls
 			{
 					
 				case WM_ACTIVATE:
-                    // For WM_ACTIVATE a nonzero WParam means activated; zero means deactivated.
-                    _my_WindowsIsActive = m.WParam != IntPtr.Zero;
+                    // For WM_ACTIVATE a nonzero low word of WParam means activated, zero deactivated;
+                    // the high word is the minimized flag.
+                    _my_WindowsIsActive = (m.WParam.ToInt64() & 0xFFFF) != 0;
                     xWindowIsActiveEventArgs i = new xWindowIsActiveEventArgs() { IsActive = _my_WindowsIsActive };
                     OnWindowActiveChanged(this, i);
                     break;	
@@ -354,21 +355,21 @@ namespace Telmetec.xControls
 			}
 			set
 			{
-				_my_DesktopAttached = value;
 				// A form attached to the desktop has no minimize button.
 				this.MinimizeBox = !value; // quand attaché au bureau, pas de bouton iconification
 				if (value)
 				{
 					// Reparents the window under the shell's Progman window and keeps the old
-					// parent so clearing the flag can restore it; setting true twice would
-					// overwrite that saved parent.
-					_my_PreviousParent = SetParent(this.Handle, (IntPtr)FindWindow("Progman", null)); 
+					// parent so clearing the flag can restore it; a form already attached keeps
+					// the parent it saved.
+					if (!_my_DesktopAttached)
+						_my_PreviousParent = SetParent(this.Handle, (IntPtr)FindWindow("Progman", null)); 
 				}
 				else
 				{
 					SetParent(this.Handle, _my_PreviousParent); 
 				}
-				
+				_my_DesktopAttached = value;
 				
 			}
 		}	

@@ -270,10 +270,11 @@ namespace Telmetec.xControls
             // later drawing on the same Graphics.
             e.Graphics.ResetTransform();
 
-            // Both brushes are created in this handler on every call, so both are disposed here.
-            // The font is shared and is not disposed.
+            // Both brushes and the string format are created in this handler on every call, so
+            // they are disposed here. The font is shared and is not disposed.
             objBackBrush.Dispose();
             objForeBrush.Dispose();
+            objStringFormat.Dispose();
 
         } // DrawItem
 
