@@ -42,7 +42,8 @@ namespace Telmetec.xControls
             if (kevent.KeyCode.Equals(Keys.Down))
             {
                 // The mouse position is given in client coordinates, as for a real mouse down.
-                OnMouseDown(new MouseEventArgs(MouseButtons.Left, 1, PointToClient(Control.MousePosition).X, PointToClient(Control.MousePosition).Y, 0));
+                Point pMouse = PointToClient(Control.MousePosition);
+                OnMouseDown(new MouseEventArgs(MouseButtons.Left, 1, pMouse.X, pMouse.Y, 0));
                 // Raises Click on every Down key press, including auto-repeats while the key is
                 // held.
                 OnClick(new EventArgs());
