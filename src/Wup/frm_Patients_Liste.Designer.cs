@@ -172,7 +172,7 @@ namespace Wup {
             this.Name = "frm_Patients_Liste";
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "Patients";
-            this.Load += new System.EventHandler(this.frm_Patients_Load);
+            this.Load += new System.EventHandler(this.frm_Patients_Liste_Load);
             this.mnu_PatientsListe_Main.ResumeLayout(false);
             this.mnu_PatientsListe_Main.PerformLayout();
             this.ResumeLayout(false);

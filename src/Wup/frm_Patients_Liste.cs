@@ -25,11 +25,11 @@ namespace Wup
         readonly int iDecal = 5;
         private bool bFormPainted = false;
 
-        private void frm_Patients_Load(System.Object sender, EventArgs e)
+        private void frm_Patients_Liste_Load(System.Object sender, EventArgs e)
         {
             this.MdiParent = Globals.My.frmMain;
-            this.Paint += frm_Main_Paint;
-            this.FormClosing += frm_Main_FormClosing;
+            this.Paint += frm_Patients_Liste_Paint;
+            this.FormClosing += frm_Patients_Liste_FormClosing;
             txt_Filtre.KeyDown += txt_Filtre_KeyDown;
 
             // Clicking any child control gives focus back to the form itself.
@@ -50,7 +50,7 @@ namespace Wup
             this.Select();
         }
 
-        private void frm_Main_Paint(System.Object sender, PaintEventArgs e)
+        private void frm_Patients_Liste_Paint(System.Object sender, PaintEventArgs e)
         {
             // The layout runs once, on the first paint, when the menu height and client size are
             // final. The form reference is also published here, so filtering only starts from this
@@ -95,7 +95,7 @@ namespace Wup
             }
         }
 
-        private void frm_Main_FormClosing(System.Object sender, FormClosingEventArgs e)
+        private void frm_Patients_Liste_FormClosing(System.Object sender, FormClosingEventArgs e)
         {
         }
 

@@ -754,7 +754,7 @@ namespace Wup
             this.MainMenuStrip = this.mnu_Main;
             this.Name = "frm_Patients_Détails";
             this.Text = "Détails du patient";
-            this.Load += new System.EventHandler(this.frm_Détails_Patient_Load);
+            this.Load += new System.EventHandler(this.frm_Patients_Détails_Load);
             this.mnu_Main.ResumeLayout(false);
             this.mnu_Main.PerformLayout();
             this.mnu_Edit.ResumeLayout(false);

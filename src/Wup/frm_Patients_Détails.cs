@@ -28,14 +28,14 @@ namespace Wup
         }
 
         #region Evénements
-        private void frm_Détails_Patient_Load(object sender, EventArgs e)
+        private void frm_Patients_Détails_Load(object sender, EventArgs e)
         {
             // The form is attached to the main MDI window when it loads.
             this.MdiParent = Globals.My.frmMain;
 
-            this.Paint += new PaintEventHandler(this.frm_Main_Paint);
+            this.Paint += new PaintEventHandler(this.frm_Patients_Détails_Paint);
 
-            this.FormClosing += new FormClosingEventHandler(this.frm_Main_FormClosing);
+            this.FormClosing += new FormClosingEventHandler(this.frm_Patients_Détails_FormClosing);
 
             foreach (Control f in this.Controls)
             {
@@ -90,7 +90,7 @@ namespace Wup
         {
 
         }
-        private void frm_Main_Paint(object sender, PaintEventArgs e)
+        private void frm_Patients_Détails_Paint(object sender, PaintEventArgs e)
         {
             // The global reference is registered on the first paint only. The static methods reach
             // the form through Globals.My.frmPatientsDétails and need it set before they are
@@ -105,7 +105,7 @@ namespace Wup
             }
         }
 
-        private void frm_Main_FormClosing(object sender, FormClosingEventArgs e)
+        private void frm_Patients_Détails_FormClosing(object sender, FormClosingEventArgs e)
         {
 
         }
