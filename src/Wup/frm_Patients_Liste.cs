@@ -226,8 +226,8 @@ namespace Wup
                 string sKey = lst_Patients.SelectedItem.ToString();
                 // IndexOf returns -1 when there is no marker, and Substring(0) then passes the
                 // whole displayed row to the details form as the key.
-                int iCHar = sKey.IndexOf('\u0001');
-                sKey = sKey.Substring(iCHar + 1);
+                int iChar = sKey.IndexOf('\u0001');
+                sKey = sKey.Substring(iChar + 1);
 
                 frm_Patients_Détails.Détails_ShowPatient(sKey);
             }

@@ -264,17 +264,17 @@ namespace Telmetec.Dates {
         /// Turns "DD-MM-YYYY" (for example "07-03-2024") into "20240307"; empty separators are
         /// dropped, and fewer than three parts throw.
         /// </summary>
-        public static string Format_String2YYYYMMDD(string This_MM_DD_YYYY, char this_Separ = '-') {
+        public static string Format_String2YYYYMMDD(string This_DD_MM_YYYY, char this_Separ = '-') {
 
             string sReturn = "";
             DateTime dtReturn = DateTime.Now;
 
-            if (string.IsNullOrEmpty(This_MM_DD_YYYY)) {
+            if (string.IsNullOrEmpty(This_DD_MM_YYYY)) {
                 sReturn = "";
             }
             else {
-                var aASplitted = This_MM_DD_YYYY.Split(new char[] { this_Separ }, StringSplitOptions.RemoveEmptyEntries);
-                sReturn = aASplitted[2] + aASplitted[1] + aASplitted[0];
+                var aSplitted = This_DD_MM_YYYY.Split(new char[] { this_Separ }, StringSplitOptions.RemoveEmptyEntries);
+                sReturn = aSplitted[2] + aSplitted[1] + aSplitted[0];
             }
             return sReturn;
         }
@@ -284,28 +284,28 @@ namespace Telmetec.Dates {
         /// </summary>
         public static int Get_Age(DateTime this_Date) {
             // Info Date
-            var nTodayYYYYMMDD = DateTime.Now;
+            var dtToday = DateTime.Now;
 
             // Info Completed Date
-            var nBirthDateYear = nTodayYYYYMMDD.Year - this_Date.Year;
+            var nAge = dtToday.Year - this_Date.Year;
             // Intermediare
             var nBirthDateMonth = this_Date.Month;
-            var nTodayMonth = nTodayYYYYMMDD.Month;
+            var nTodayMonth = dtToday.Month;
             if (nTodayMonth < nBirthDateMonth)
             {
-                nBirthDateYear -= 1;
+                nAge -= 1;
             }
             else if (nTodayMonth == nBirthDateMonth)
             {
                 nBirthDateMonth = this_Date.Day;
-                nTodayMonth = nTodayYYYYMMDD.Day;
+                nTodayMonth = dtToday.Day;
                 if (nTodayMonth < nBirthDateMonth)
                 {
-                    nBirthDateYear -= 1;
+                    nAge -= 1;
                 }
             }
             // result
-            return nBirthDateYear;
+            return nAge;
         }
         #endregion
     }

@@ -56,7 +56,7 @@ namespace Telmetec.OLEDB
 		{
 			FileInfo _fldbFile;
 			DialogResult result;
-			string sPass = "";
+			string sTitle = "";
 
 			this._sDB_Path = this_Path;
 			this._sDB_Name = this_Name;
@@ -99,8 +99,8 @@ namespace Telmetec.OLEDB
 
 					// On demande a l'utilisateur le mot de passe pour cette base.
 					_fldbFile = new FileInfo(this._sDB_File);
-					sPass = _fldbFile.Name.Replace(_fldbFile.Extension, "");
-					result = cls_InputBox.InputBox(Globals.My.frmMain.Font, sPass, "Mot de passe :", ref this_Password, false, '*', null, "OK", "Cancel", true);
+					sTitle = _fldbFile.Name.Replace(_fldbFile.Extension, "");
+					result = cls_InputBox.InputBox(Globals.My.frmMain.Font, sTitle, "Mot de passe :", ref this_Password, false, '*', null, "OK", "Cancel", true);
 					if (result == System.Windows.Forms.DialogResult.Cancel)
 					{
 						break;
@@ -382,7 +382,7 @@ namespace Telmetec.OLEDB
 		// |==============================================================|
 		// | Modifie un enregistrement de la table.					      |
 		// \==============================================================/
-		public bool Patient_UpdateRecord(StrucT_Patient this_Patients)
+		public bool Patient_UpdateRecord(StrucT_Patient this_Patient)
 		{
 			try
 			{
@@ -391,30 +391,30 @@ namespace Telmetec.OLEDB
 				this._sQry = this._sQry + " (SystemKey = ?); ";
 
 				this._oDataAdapter = new System.Data.OleDb.OleDbDataAdapter(this._sQry, this._oConn);
-				this._oDataAdapter.SelectCommand.Parameters.AddWithValue("@SystemKey", this_Patients._SystemKey ?? "");
+				this._oDataAdapter.SelectCommand.Parameters.AddWithValue("@SystemKey", this_Patient._SystemKey ?? "");
 				this._oCommBuild = new System.Data.OleDb.OleDbCommandBuilder(this._oDataAdapter);
 				this._oDS = new System.Data.DataSet();
 				this._oDataAdapter.Fill(this._oDS, "T_Patients");
 
 				this._oDS.Tables["T_Patients"].Rows[0].BeginEdit();
-				this._oDS.Tables["T_Patients"].Rows[0]["Nom"] = this_Patients._Nom;
-				this._oDS.Tables["T_Patients"].Rows[0]["Prénom"] = this_Patients._Prénom;
-				this._oDS.Tables["T_Patients"].Rows[0]["Dossier"] = this_Patients._Dossier;
-				this._oDS.Tables["T_Patients"].Rows[0]["DateNaissance"] = this_Patients._DateNaissance;
-				this._oDS.Tables["T_Patients"].Rows[0]["TéléphonePrivé"] = this_Patients._TéléphonePrivé;
-				this._oDS.Tables["T_Patients"].Rows[0]["TéléphoneMobile"] = this_Patients._TéléphoneMobile;
-				this._oDS.Tables["T_Patients"].Rows[0]["TéléphoneAutre"] = this_Patients._TéléphoneAutre;
-				this._oDS.Tables["T_Patients"].Rows[0]["Email"] = this_Patients._Email;
-				this._oDS.Tables["T_Patients"].Rows[0]["AdresseRue"] = this_Patients._AdresseRue;
-				this._oDS.Tables["T_Patients"].Rows[0]["AdresseNuméro"] = this_Patients._AdresseNuméro;
-				this._oDS.Tables["T_Patients"].Rows[0]["AdresseBoîtePostale"] = this_Patients._AdresseBoîtePostale;
-				this._oDS.Tables["T_Patients"].Rows[0]["AdresseCodePostal"] = this_Patients._AdresseCodePostal;
-				this._oDS.Tables["T_Patients"].Rows[0]["AdresseCommune"] = this_Patients._AdresseCommune;
-				this._oDS.Tables["T_Patients"].Rows[0]["AdresseVille"] = this_Patients._AdresseVille;
-				this._oDS.Tables["T_Patients"].Rows[0]["AdressePays"] = this_Patients._AdressePays;
-				this._oDS.Tables["T_Patients"].Rows[0]["Commentaire"] = this_Patients._Commentaire;
-				this._oDS.Tables["T_Patients"].Rows[0]["MédecinTraitant"] = this_Patients._MédecinTraitant;
-				this._oDS.Tables["T_Patients"].Rows[0]["Statut"] = this_Patients._Statut;
+				this._oDS.Tables["T_Patients"].Rows[0]["Nom"] = this_Patient._Nom;
+				this._oDS.Tables["T_Patients"].Rows[0]["Prénom"] = this_Patient._Prénom;
+				this._oDS.Tables["T_Patients"].Rows[0]["Dossier"] = this_Patient._Dossier;
+				this._oDS.Tables["T_Patients"].Rows[0]["DateNaissance"] = this_Patient._DateNaissance;
+				this._oDS.Tables["T_Patients"].Rows[0]["TéléphonePrivé"] = this_Patient._TéléphonePrivé;
+				this._oDS.Tables["T_Patients"].Rows[0]["TéléphoneMobile"] = this_Patient._TéléphoneMobile;
+				this._oDS.Tables["T_Patients"].Rows[0]["TéléphoneAutre"] = this_Patient._TéléphoneAutre;
+				this._oDS.Tables["T_Patients"].Rows[0]["Email"] = this_Patient._Email;
+				this._oDS.Tables["T_Patients"].Rows[0]["AdresseRue"] = this_Patient._AdresseRue;
+				this._oDS.Tables["T_Patients"].Rows[0]["AdresseNuméro"] = this_Patient._AdresseNuméro;
+				this._oDS.Tables["T_Patients"].Rows[0]["AdresseBoîtePostale"] = this_Patient._AdresseBoîtePostale;
+				this._oDS.Tables["T_Patients"].Rows[0]["AdresseCodePostal"] = this_Patient._AdresseCodePostal;
+				this._oDS.Tables["T_Patients"].Rows[0]["AdresseCommune"] = this_Patient._AdresseCommune;
+				this._oDS.Tables["T_Patients"].Rows[0]["AdresseVille"] = this_Patient._AdresseVille;
+				this._oDS.Tables["T_Patients"].Rows[0]["AdressePays"] = this_Patient._AdressePays;
+				this._oDS.Tables["T_Patients"].Rows[0]["Commentaire"] = this_Patient._Commentaire;
+				this._oDS.Tables["T_Patients"].Rows[0]["MédecinTraitant"] = this_Patient._MédecinTraitant;
+				this._oDS.Tables["T_Patients"].Rows[0]["Statut"] = this_Patient._Statut;
 				this._oDS.Tables["T_Patients"].Rows[0].EndEdit();
 
 				this._oDataAdapter.Update(this._oDS, "T_Patients");
@@ -435,7 +435,7 @@ namespace Telmetec.OLEDB
 		// |==============================================================|
 		// | Supprime un enregistrement de la table.				      |
 		// \==============================================================/
-		public bool Patient_DeleteRecord(StrucT_Patient this_Patients)
+		public bool Patient_DeleteRecord(StrucT_Patient this_Patient)
 		{
 			try
 			{
@@ -444,7 +444,7 @@ namespace Telmetec.OLEDB
 				this._sQry = this._sQry + " (SystemKey = ?); ";
 
 				this._oDataAdapter = new System.Data.OleDb.OleDbDataAdapter(this._sQry, this._oConn);
-				this._oDataAdapter.SelectCommand.Parameters.AddWithValue("@SystemKey", this_Patients._SystemKey ?? "");
+				this._oDataAdapter.SelectCommand.Parameters.AddWithValue("@SystemKey", this_Patient._SystemKey ?? "");
 				this._oCommBuild = new System.Data.OleDb.OleDbCommandBuilder(this._oDataAdapter);
 				this._oDS = new System.Data.DataSet();
 				this._oDataAdapter.Fill(this._oDS, "T_Patients");

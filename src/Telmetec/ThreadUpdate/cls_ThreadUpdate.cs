@@ -85,17 +85,17 @@ namespace Telmetec.ThreadUpdate {
                 req.Method = "HEAD";
 
                 var resp = (HttpWebResponse)req.GetResponse();
-                PropertyUpdateEventArgs ex = new PropertyUpdateEventArgs();
-                ex.dtNew = resp.LastModified;
+                PropertyUpdateEventArgs oArgs = new PropertyUpdateEventArgs();
+                oArgs.dtNew = resp.LastModified;
                 resp.Close();
-                ex.dtExeCreated = Globals.My.App.FileInfoExe.CreationTime;
-                ex.dtExeLastAccess = Globals.My.App.FileInfoExe.LastAccessTime;
-                ex.dtExeLastWrite = Globals.My.App.FileInfoExe.LastWriteTime;
+                oArgs.dtExeCreated = Globals.My.App.FileInfoExe.CreationTime;
+                oArgs.dtExeLastAccess = Globals.My.App.FileInfoExe.LastAccessTime;
+                oArgs.dtExeLastWrite = Globals.My.App.FileInfoExe.LastWriteTime;
                 // A newer version is signalled only when the server date is strictly later than
                 // the local last-write time; an equal date raises nothing.
-                if (DateTime.Compare(ex.dtNew, ex.dtExeLastWrite) > 0 ) {
+                if (DateTime.Compare(oArgs.dtNew, oArgs.dtExeLastWrite) > 0 ) {
                     // Raised through OnIsNewUpdate, which skips it when nobody subscribed.
-                    OnIsNewUpdate(this, ex);
+                    OnIsNewUpdate(this, oArgs);
                 }
             }
             catch (System.Exception)

@@ -137,12 +137,12 @@ namespace Telmetec.Updates
 				}
 				if (this.bOk == true)
 				{ // Update disponible.
-					WebClient They = new WebClient();
-					They.DownloadProgressChanged += new System.Net.DownloadProgressChangedEventHandler(this.Download_ProgressChanged);
-					They.DownloadFileCompleted += new AsyncCompletedEventHandler(this.Download_Completed);
+					WebClient oWebClient = new WebClient();
+					oWebClient.DownloadProgressChanged += new System.Net.DownloadProgressChangedEventHandler(this.Download_ProgressChanged);
+					oWebClient.DownloadFileCompleted += new AsyncCompletedEventHandler(this.Download_Completed);
 					try
 					{
-						They.DownloadFileAsync(new Uri(this.sURL), this.sTarget);
+						oWebClient.DownloadFileAsync(new Uri(this.sURL), this.sTarget);
 					}
 					catch (Exception ex)
 					{

@@ -186,27 +186,27 @@ namespace Telmetec.xControls
 
             Brush ptrBrush = new SolidBrush(this.ForeColor);
             string _sText = "";
-            Font _sFont = null;
+            Font _oFont = null;
 
             switch (this.CheckState)
             {
                 case CheckState.Checked:
                     _sText = this._my_TextON;
-                    _sFont = this._my_FontON;
+                    _oFont = this._my_FontON;
                     break;
                 case CheckState.Indeterminate:
                     _sText = this._my_TextNONE;
-                    _sFont = this._my_FontNONE;
+                    _oFont = this._my_FontNONE;
                     break;
                 case CheckState.Unchecked:
                     _sText = this._my_TextOFF;
-                    _sFont = this._my_FontOFF;
+                    _oFont = this._my_FontOFF;
                     break;
             }
 
             // A state with no font of its own falls back to the control Font.
-            if (_sFont == null)
-                _sFont = this.Font;
+            if (_oFont == null)
+                _oFont = this.Font;
 
             // Every branch below makes its own brush, so the first one is released here.
             ptrBrush.Dispose();
@@ -244,7 +244,7 @@ namespace Telmetec.xControls
             }
 
             	/*** Draw text ***/
-	        g.DrawString(_sText, _sFont, ptrBrush, 
+	        g.DrawString(_sText, _oFont, ptrBrush, 
                         _iLeft, 
                         _iTop,
                         sf);

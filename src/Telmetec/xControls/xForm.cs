@@ -60,7 +60,7 @@ namespace Telmetec.xControls
 		private bool _my_DoubleClickTitle = true;
         private bool _my_HotKey = false;
 		private bool _my_ApplicationIsActive = false;
-		private bool _my_WindowsIsActive = false;
+		private bool _my_WindowIsActive = false;
         private bool _my_MdiUseSwitchKeys = false;
 		private int _my_BorderWidth = -1;
 		private int _my_BorderHeight = -1;
@@ -208,8 +208,8 @@ namespace Telmetec.xControls
 				case WM_ACTIVATE:
                     // For WM_ACTIVATE a nonzero low word of WParam means activated, zero deactivated;
                     // the high word is the minimized flag.
-                    _my_WindowsIsActive = (m.WParam.ToInt64() & 0xFFFF) != 0;
-                    xWindowIsActiveEventArgs i = new xWindowIsActiveEventArgs() { IsActive = _my_WindowsIsActive };
+                    _my_WindowIsActive = (m.WParam.ToInt64() & 0xFFFF) != 0;
+                    xWindowIsActiveEventArgs i = new xWindowIsActiveEventArgs() { IsActive = _my_WindowIsActive };
                     OnWindowActiveChanged(this, i);
                     break;	
 

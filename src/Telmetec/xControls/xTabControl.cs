@@ -291,12 +291,12 @@ namespace Telmetec.xControls
             /// <summary>
             /// Stored by the constructor, but no member shown here reads it.
             /// </summary>
-            private xTabControl _this_CP;        // Reference to the TabControl.
+            private xTabControl _myTabControl;  // Reference to the TabControl.
 
             // Constructor. Just sets up some defaults.
             public xTab(xTabControl this_CustomTabControl)
             {
-                _this_CP = this_CustomTabControl;
+                _myTabControl = this_CustomTabControl;
                 _myForeColor = Color.Red;
                 _myFontBold = false;
                 _myFontBold = false;
