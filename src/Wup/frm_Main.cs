@@ -49,9 +49,7 @@ namespace Wup
 
 			// If the user cancels the wait screen, nothing past this point runs: no settings file,
 			// no database, no layout.
-			DialogResult oRend = Globals.My.App.StartWait(this, 0, true);
-			
-			if (oRend == DialogResult.Cancel)
+			if (Globals.My.App.StartWait(this, 0, true) == DialogResult.Cancel)
             {
 				bAllowCloseForm = true;
 				Close();

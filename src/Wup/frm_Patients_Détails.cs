@@ -396,8 +396,7 @@ namespace Wup
 
             // The status is read back by parsing the selected item's text, ignoring case, into the
             // enum.
-            Telmetec.OLEDB.cls_OLEDB.ENUM_Statut EnumStatut = (Telmetec.OLEDB.cls_OLEDB.ENUM_Statut)System.Enum.Parse(typeof(Telmetec.OLEDB.cls_OLEDB.ENUM_Statut), this.cbo_Statut.SelectedItem.ToString(), true);
-            Telmetec.OLEDB.cls_OLEDB.myPatient._Statut = EnumStatut;
+            Telmetec.OLEDB.cls_OLEDB.myPatient._Statut = (Telmetec.OLEDB.cls_OLEDB.ENUM_Statut)System.Enum.Parse(typeof(Telmetec.OLEDB.cls_OLEDB.ENUM_Statut), this.cbo_Statut.SelectedItem.ToString(), true);
 
 
             // An empty hidden key means this is a new patient, which gets a fresh SystemKey and an

@@ -189,11 +189,11 @@ namespace Wup
                 {
                     array_NMax++;
 
-                    // Index 1 of the search-field enum puts the file number first so that the list
-                    // reads in the order being searched. Every other index shows the name first.
+                    // A search by file number puts the file number first so that the list reads in
+                    // the order being searched. Every other search shows the name first.
                     switch (iIndex)
                     {
-                        case 1:
+                        case (int)Globals.My.ENUM_Find.Dossier:
                             sRow = oPatient._Dossier + "   >   " + oPatient._Nom + ", " + oPatient._Prénom;
                             break;
                         default:

@@ -267,7 +267,6 @@ namespace Telmetec.Dates {
         public static string Format_String2YYYYMMDD(string This_DD_MM_YYYY, char this_Separ = '-') {
 
             string sReturn = "";
-            DateTime dtReturn = DateTime.Now;
 
             if (string.IsNullOrEmpty(This_DD_MM_YYYY)) {
                 sReturn = "";

@@ -43,8 +43,7 @@ namespace Telmetec.OLEDB
 		}
 		public bool CheckFile()
 		{
-			bool b_Result = (File.Exists(this._sDB_File));
-			return b_Result;
+			return File.Exists(this._sDB_File);
 		}
 
 		// /==============================================================\

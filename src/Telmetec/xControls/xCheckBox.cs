@@ -471,8 +471,7 @@ namespace Telmetec.xControls
             // With no OFF image, _ImageRatio is -1 and the width is left as it is.
             if (_my_ImageSizeMode == ENUM_SizeMode.Ratio && _my_ImageOFF != null)
             {
-                double fWidth = (double)(_ImageRatio * (double)this.Height);
-                this.Width = (int)Math.Ceiling(fWidth);
+                this.Width = (int)Math.Ceiling(_ImageRatio * this.Height);
             }
             this.Invalidate();
         }
@@ -688,7 +687,7 @@ namespace Telmetec.xControls
                 if (_my_ImageOFF == null)
                     _ImageRatio = -1;
                 else
-                    _ImageRatio = (double)_my_ImageOFF.Width / (double)_my_ImageOFF.Height;
+                    _ImageRatio = (double)_my_ImageOFF.Width / _my_ImageOFF.Height;
 
                 _pictureBoxOFF.Image = _my_ImageOFF;
                 _pictureBoxOFF.Visible = (_my_ImageOFF == null) ? false : true;

@@ -209,16 +209,14 @@ namespace Telmetec.xControls
                     // For WM_ACTIVATE a nonzero low word of WParam means activated, zero deactivated;
                     // the high word is the minimized flag.
                     _my_WindowIsActive = (m.WParam.ToInt64() & 0xFFFF) != 0;
-                    xWindowIsActiveEventArgs i = new xWindowIsActiveEventArgs() { IsActive = _my_WindowIsActive };
-                    OnWindowActiveChanged(this, i);
+                    OnWindowActiveChanged(this, new xWindowIsActiveEventArgs() { IsActive = _my_WindowIsActive });
                     break;	
 
                 case WM_ACTIVATEAPP:
                     // Nonzero WParam means a window of this application is being activated, zero
                     // that another application is.
                     _my_ApplicationIsActive = m.WParam != IntPtr.Zero;
-					xApplicationIsActiveEventArgs e = new xApplicationIsActiveEventArgs() { IsActive = _my_ApplicationIsActive };
-					OnApplicationActiveChanged(this,e);
+					OnApplicationActiveChanged(this, new xApplicationIsActiveEventArgs() { IsActive = _my_ApplicationIsActive });
 					break;		
 
 				case WM_NCLBUTTONDBLCLK:
@@ -264,8 +262,7 @@ namespace Telmetec.xControls
                 // Raised for any hotkey registered to this window; the hotkey id in WParam is not
                 // passed on.
                 case WM_HOTKEY_MSG_ID:
-                    var e2 = new EventArgs();
-                    OnHotKeyPressed(this, e2);
+                    OnHotKeyPressed(this, new EventArgs());
                     break;
 
                 case WM_SYSCOMMAND:
@@ -363,7 +360,7 @@ namespace Telmetec.xControls
 					// parent so clearing the flag can restore it; a form already attached keeps
 					// the parent it saved.
 					if (!_my_DesktopAttached)
-						_my_PreviousParent = SetParent(this.Handle, (IntPtr)FindWindow("Progman", null)); 
+						_my_PreviousParent = SetParent(this.Handle, FindWindow("Progman", null)); 
 				}
 				else
 				{
