@@ -14,7 +14,7 @@ using Xunit;
 namespace Wup.Tests
 {
     /// <summary>
-    /// The jobs of the program Wup, on the program started by ProgramFixture.
+    /// What the program Wup does for its user, on the program started by ProgramFixture.
     /// </summary>
     [Collection("Program")]
     public class ProgramTests
@@ -98,7 +98,7 @@ namespace Wup.Tests
         }
 
         [Fact]
-        public void Job01_Start_writes_settings_makes_folders_opens_database_and_lists_patients()
+        public void Start_writes_settings_makes_folders_opens_database_and_lists_patients()
         {
             string sIni = File.ReadAllText(Path.Combine(Files.Root, "Wup 2015.ini"));
             // The bad value was repaired, the missing keys were written.
@@ -122,7 +122,7 @@ namespace Wup.Tests
         }
 
         [Fact]
-        public void Job02_Second_copy_says_it_is_open_and_closes()
+        public void Second_copy_says_it_is_open_and_closes()
         {
             // A program that only starts the exe, as timeout or xvfb-run do, is no copy.
             using (Process oWrapper = Process.Start(new ProcessStartInfo("sh", "-c \"sleep 30\" \"Wup 2015.exe\"") { UseShellExecute = false }))
@@ -160,7 +160,7 @@ namespace Wup.Tests
         }
 
         [Fact]
-        public void Job03_List_is_searched_by_field_and_status_and_filter_is_applied_and_cleared()
+        public void List_is_searched_by_field_and_status_and_filter_is_applied_and_cleared()
         {
             Filter(Globals.My.ENUM_Find.Dossier, "* Tous", "");
             List<string> aRows = Rows();
@@ -190,7 +190,7 @@ namespace Wup.Tests
         }
 
         [Fact]
-        public void Job04_Selecting_a_patient_fills_the_details()
+        public void Selecting_a_patient_fills_the_details()
         {
             Select_Martin_With_Bilan();
 
@@ -207,7 +207,7 @@ namespace Wup.Tests
         }
 
         [Fact]
-        public void Job05_New_patient_is_checked_field_by_field_then_stored_and_selected()
+        public void New_patient_is_checked_field_by_field_then_stored_and_selected()
         {
             Ui.Click(Détails, "mnu_Main_Nouveau");
             Ui.Click(Détails, "mnu_Edit_Sauver");
@@ -243,7 +243,7 @@ namespace Wup.Tests
         }
 
         [Fact]
-        public void Job06_Modify_saves_the_change_and_cancel_restores_the_stored_values()
+        public void Modify_saves_the_change_and_cancel_restores_the_stored_values()
         {
             Select("Lambert, Marc");
             string sKey = Ui.Run(() => Globals.My.sCurrentKey);
@@ -262,7 +262,7 @@ namespace Wup.Tests
         }
 
         [Fact]
-        public void Job07_Printed_list_holds_the_listed_patients_and_is_opened()
+        public void Printed_list_holds_the_listed_patients_and_is_opened()
         {
             Filter(Globals.My.ENUM_Find.Nom, "* Tous", "");
             int iCalls = Files.CallCount();
@@ -318,7 +318,7 @@ namespace Wup.Tests
         }
 
         [Fact]
-        public void Job08_Documents_are_listed_reloaded_and_followed_on_disk()
+        public void Documents_are_listed_reloaded_and_followed_on_disk()
         {
             string sFolder = Docs("B003");
             Directory.CreateDirectory(sFolder);
@@ -348,7 +348,7 @@ namespace Wup.Tests
         }
 
         [Fact]
-        public void Job09_New_document_is_copied_from_a_template_and_opened()
+        public void New_document_is_copied_from_a_template_and_opened()
         {
             Select("Durand, Anne");
             int iCalls = Files.CallCount();
@@ -373,7 +373,7 @@ namespace Wup.Tests
         }
 
         [Fact]
-        public void Job10_Editer_opens_the_selected_document()
+        public void Editer_opens_the_selected_document()
         {
             string sBilan = Select_Martin_With_Bilan();
             int iCalls = Files.CallCount();
@@ -382,7 +382,7 @@ namespace Wup.Tests
         }
 
         [Fact]
-        public void Job11_Explorer_shows_the_selected_document_or_the_folder()
+        public void Explorer_shows_the_selected_document_or_the_folder()
         {
             string sBilan = Select_Martin_With_Bilan();
             int iCalls = Files.CallCount();
@@ -396,7 +396,7 @@ namespace Wup.Tests
         }
 
         [Fact]
-        public void Job12_Systeme_replaces_the_patient_panels_and_Patients_brings_them_back()
+        public void Systeme_replaces_the_patient_panels_and_Patients_brings_them_back()
         {
             Ui.Click(oProgram.Main, "mnu_Main_Système");
             Ui.Run(() =>
@@ -415,7 +415,7 @@ namespace Wup.Tests
         }
 
         [Fact]
-        public void Job13_Newer_program_on_the_server_shows_the_update_notice()
+        public void Newer_program_on_the_server_shows_the_update_notice()
         {
             Ui.WaitFor(() => Ui.Field<ToolStripMenuItem>(oProgram.Main, "mnu_Main_Update").Visible);
             Ui.Post(() => Ui.Field<ToolStripMenuItem>(oProgram.Main, "mnu_Main_Update").PerformClick());
@@ -424,7 +424,7 @@ namespace Wup.Tests
         }
 
         [Fact]
-        public void Job14_Closing_the_window_closes_the_database()
+        public void Closing_the_window_closes_the_database()
         {
             try
             {
@@ -438,7 +438,7 @@ namespace Wup.Tests
         }
 
         [Fact]
-        public void Job15_Database_with_a_password_asks_for_it_again_until_right_or_cancelled()
+        public void Database_with_a_password_asks_for_it_again_until_right_or_cancelled()
         {
             string sFile = Path.Combine(Files.Temp, "password", cls_OLEDB.cDB_Name);
             Files.NewDatabase(sFile);

@@ -20,14 +20,14 @@ using Xunit;
 namespace Wup.Tests
 {
     /// <summary>
-    /// The calls that a program makes to the Telmetec library (jobs 16 to 22), inside the started
-    /// program (Globals.My), and the rules those jobs rest on.
+    /// The calls that a program makes to the Telmetec library, inside the started
+    /// program (Globals.My), and the rules those calls rest on.
     /// </summary>
     [Collection("Program")]
     public class TelmetecTests
     {
         [Fact]
-        public void Job16_Dates_leap_years_names_day_index_last_day_conversion_and_age()
+        public void Dates_leap_years_names_day_index_last_day_conversion_and_age()
         {
             Assert.True(cls_Dates.Bissextil(2000));
             Assert.False(cls_Dates.Bissextil(1900));
@@ -72,7 +72,7 @@ namespace Wup.Tests
         }
 
         [Fact]
-        public void Job17_ErrorProvider_flags_empty_text_bad_digits_unticked_boxes_and_clears()
+        public void ErrorProvider_flags_empty_text_bad_digits_unticked_boxes_and_clears()
         {
             Ui.Run(() =>
             {
@@ -110,7 +110,7 @@ namespace Wup.Tests
         }
 
         [Fact]
-        public void Job18_InputBox_returns_the_text_with_OK_or_Cancel()
+        public void InputBox_returns_the_text_with_OK_or_Cancel()
         {
             Assert.Equal(Tuple.Create(DialogResult.OK, "Dupont"), Input("Dupont", "btn_Ok"));
             Assert.Equal(DialogResult.Cancel, Input("", "btn_Cancel").Item1);
@@ -138,7 +138,7 @@ namespace Wup.Tests
         }
 
         [Fact]
-        public void Job19_WaitBox_is_OK_when_the_count_ends_and_Cancel_when_closed()
+        public void WaitBox_is_OK_when_the_count_ends_and_Cancel_when_closed()
         {
             Assert.Equal(DialogResult.OK, Ui.Run(() => new cls_WaitBox(SystemFonts.DefaultFont, "Attente", 0, null).DialogResult));
 
@@ -161,7 +161,7 @@ namespace Wup.Tests
         }
 
         [Fact]
-        public void Job20_OLEDB_opens_adds_reads_updates_seeks_deletes_and_closes()
+        public void OLEDB_opens_adds_reads_updates_seeks_deletes_and_closes()
         {
             cls_OLEDB oDB = New_Database("oledb");
             Assert.True(oDB.CheckFile());
@@ -252,7 +252,7 @@ namespace Wup.Tests
         }
 
         [Fact]
-        public void Job21_Update_window_downloads_the_checker_or_shows_the_server_unreachable()
+        public void Update_window_downloads_the_checker_or_shows_the_server_unreachable()
         {
             string sTarget = Path.Combine(Files.Root, "download", "Check Update.exe");
             Telmetec.Updates.frm_Update oUpdate = null;
@@ -329,7 +329,7 @@ namespace Wup.Tests
         }
 
         [Fact]
-        public void Job22_xControls_paint_their_colours_and_handle_their_input()
+        public void xControls_paint_their_colours_and_handle_their_input()
         {
             Ui.Run(() =>
             {
