@@ -162,8 +162,7 @@ namespace Wup
                 // The combo holds enum names as strings, so the status is parsed back from its
                 // name rather than taken from the index. This keeps it right even when the enum
                 // values are not 0, 1, 2 in order.
-                var theStatut = (cls_OLEDB.ENUM_Statut)Enum.Parse(typeof(cls_OLEDB.ENUM_Statut), Globals.My.frmPatientsListe.cbo_Statut.SelectedItem.ToString(), true);
-                iStatut = (int)theStatut;
+                iStatut = (int)(cls_OLEDB.ENUM_Statut)Enum.Parse(typeof(cls_OLEDB.ENUM_Statut), Globals.My.frmPatientsListe.cbo_Statut.SelectedItem.ToString(), true);
             }
 
             // On failure both messages are shown, but the list is still rebuilt from whatever
